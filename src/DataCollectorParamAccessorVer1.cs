@@ -58,7 +58,7 @@ namespace Sollevia.DataCollectorUtility
         /// </summary>
         internal bool GetLocationParam(int instanceID, int dataID, out string locationParam)
         {
-            return GetString(FindByID(FindInstance(instanceID), "Data", dataID), "LocationParam", out locationParam);
+            return GetString(FindData(instanceID, dataID), "LocationParam", out locationParam);
         }
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Sollevia.DataCollectorUtility
         internal bool GetType(int instanceID, int dataID, out CommonUtil.DataType type)
         {
             int value;
-            bool found = GetInt(FindByID(FindInstance(instanceID), "Data", dataID), "Type", out value);
+            bool found = GetInt(FindData(instanceID, dataID), "Type", out value);
             type = (CommonUtil.DataType)value;
             return found;
         }
@@ -77,7 +77,7 @@ namespace Sollevia.DataCollectorUtility
         /// </summary>
         internal bool GetLength(int instanceID, int dataID, out int length)
         {
-            return GetInt(FindByID(FindInstance(instanceID), "Data", dataID), "Length", out length);
+            return GetInt(FindData(instanceID, dataID), "Length", out length);
         }
 
         private static XElement LoadRoot()
@@ -89,6 +89,11 @@ namespace Sollevia.DataCollectorUtility
         private static XElement FindInstance(int instanceID)
         {
             return FindByID(LoadRoot(), "Instance", instanceID);
+        }
+
+        private static XElement FindData(int instanceID, int dataID)
+        {
+            return FindByID(FindInstance(instanceID), "Data", dataID);
         }
 
         private static XElement FindByID(XElement parent, string name, int id)

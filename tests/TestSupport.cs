@@ -14,7 +14,7 @@ namespace Sollevia.DataCollectorUtility.Tests
     /// </summary>
     internal sealed class ParamFile : IDisposable
     {
-        internal static readonly string FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataCollectorParam.xml");
+        internal static readonly string FilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, DataCollectorParamAccessorVer1.FileName);
 
         internal ParamFile(string elements)
         {
