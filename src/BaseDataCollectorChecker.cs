@@ -178,12 +178,12 @@ namespace Sollevia.DataCollectorUtility
         {
             CommonUtil.DataParam[] dataParam;
 
-            // If the stored item list can't be read, this returns a passing result with no item
+            // If the stored item list can't be read, this returns a failing result with no item
             // IDs and no message, and the instance check is not run.
             if (!CommonUtil.GetDataParamList(instanceID, out dataParam))
             {
                 // NG
-                result = true;
+                result = false;
                 dataIDList = null;
                 message = string.Empty;
                 return;

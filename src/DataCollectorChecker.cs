@@ -62,14 +62,15 @@ namespace Sollevia.DataCollectorUtility
         /// <returns>CheckCommParam 0:成功 1:異常 2:致命的な異常</returns>
         internal override int CheckCommParam(int commID, string commParam, CultureInfo culture, out string message)
         {
-            // The whole communication parameter must be an IPv4 address. Null, empty or unparsable
-            // text fails TryParse. An IPv6 address parses but is rejected by the address-family
-            // test. Both cases return AddressError.
+            // The whole communication parameter must be an IPv4 address in four dotted parts. Null,
+            // empty or unparsable text fails TryParse. An IPv6 address parses but is rejected by the
+            // address-family test, and a shorter form such as "10.1" by the part count. All three
+            // cases return AddressError.
             IPAddress ipAddress = null;
             message = string.Empty;
 
             // 入力チェック
-            if (!IPAddress.TryParse(commParam, out ipAddress) || ipAddress.AddressFamily != AddressFamily.InterNetwork)
+            if (!IPAddress.TryParse(commParam, out ipAddress) || ipAddress.AddressFamily != AddressFamily.InterNetwork || commParam.Split('.').Length != 4)
             {
                 // 「IPアドレスに異常があります。」
                 message = Resources_Message.ResourceManager.GetString("Message_00010001", culture);
@@ -207,6 +208,7 @@ namespace Sollevia.DataCollectorUtility
             if (errorDataIDList.Count > 0)
             {
                 // NG
+                result = false;
                 dataIDList = errorDataIDList.ToArray();
 
                 // 「ロケーションパラメータの理論値と数値型が一致しません。」

@@ -24,6 +24,7 @@ namespace Sollevia.DataCollectorUtility.Tests
             using (new ParamFile(string.Format(Items, 1)))
             {
                 checker.CheckInstanceParam(1, EnUs, "127.0.0.1", "5,", out result, out dataIDList, out message);
+                Assert.False(result);
                 Assert.Equal(new[] { 1 }, dataIDList);
                 Assert.Equal("The logical value of the location parameter does not match the data type.", message);
             }
@@ -31,11 +32,13 @@ namespace Sollevia.DataCollectorUtility.Tests
             using (new ParamFile(string.Format(Items, 3)))
             {
                 checker.CheckInstanceParam(1, EnUs, "127.0.0.1", "5,", out result, out dataIDList, out message);
+                Assert.True(result);
                 Assert.Null(dataIDList);
                 Assert.Equal(string.Empty, message);
 
+                // Instance 2 has no stored items to check.
                 checker.CheckInstanceParam(2, EnUs, "127.0.0.1", "5,", out result, out dataIDList, out message);
-                Assert.True(result);
+                Assert.False(result);
                 Assert.Null(dataIDList);
             }
         }
