@@ -73,9 +73,9 @@ namespace Sollevia.DataCollectorUtility
                 }
             }
 
-            // Success is a return of 0 from the checker. With the shown checker, every collect
-            // parameter gets 0.
-            return this.CheckCollectParam(this.InstanceID, this.CommID, collectParam, this.Culture, out message) == 0;
+            // Success is a return of OK from the checker. With the shown checker, every collect
+            // parameter gets OK.
+            return this.CheckCollectParam(this.InstanceID, this.CommID, collectParam, this.Culture, out message) == (int)DataCollectorChecker.CheckCollectParamResult.OK;
         }
 
         /// <summary>

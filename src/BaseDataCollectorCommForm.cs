@@ -70,9 +70,9 @@ namespace Sollevia.DataCollectorUtility
                 }
             }
 
-            // Success means the checker returned 0. Otherwise message carries the localized error
+            // Success means the checker returned OK. Otherwise message carries the localized error
             // text.
-            return this.CheckCommParam(this.CommID, commParam, this.Culture, out message) == 0;
+            return this.CheckCommParam(this.CommID, commParam, this.Culture, out message) == (int)DataCollectorChecker.CheckCommParamResult.OK;
         }
 
         /// <summary>

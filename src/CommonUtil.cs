@@ -301,7 +301,7 @@ namespace Sollevia.DataCollectorUtility
             Collect = 0x01,
 
             /// <summary>
-            /// アクセス 読み書き
+            /// アクセス 書き
             /// </summary>
             AccessWrite = 0x02,
 
@@ -313,7 +313,7 @@ namespace Sollevia.DataCollectorUtility
             /// <summary>
             /// アクセス 読み書き両方
             /// </summary>
-            AccessReadWrite = 0x02 + 0x04,
+            AccessReadWrite = AccessWrite | AccessRead,
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace Sollevia.DataCollectorUtility
         /// </summary>
         private void SetControlVisibled()
         {
-            // The hidden spinner is reset to 1, its minimum, so switching units always starts the
+            // The hidden spinner is reset to its minimum, so switching units always starts the
             // other field from its lowest value.
             UserUtil.TimeUnitType unitType = new List<UserUtil.TimeUnitType>(this.unitTypeDictionary.Keys)[this.intervalComboBox.SelectedIndex];
             if (unitType == UserUtil.TimeUnitType.Sec)
@@ -156,7 +156,7 @@ namespace Sollevia.DataCollectorUtility
                 this.msecNumericUpDown.Visible = false;
                 this.msecTextBox.Visible = false;
                 this.intervalRangeLabel.Text = Resources_DataCollectorCollectForm.ResourceManager.GetString("IntervalRangeLabel_Sec_Text", this.Culture);
-                this.msecNumericUpDown.Value = 1;
+                this.msecNumericUpDown.Value = this.msecNumericUpDown.Minimum;
             }
             else if (unitType == UserUtil.TimeUnitType.Msec)
             {
@@ -164,7 +164,7 @@ namespace Sollevia.DataCollectorUtility
                 this.msecNumericUpDown.Visible = true;
                 this.msecTextBox.Visible = true;
                 this.intervalRangeLabel.Text = Resources_DataCollectorCollectForm.ResourceManager.GetString("IntervalRangeLabel_Msec_Text", this.Culture);
-                this.secNumericUpDown.Value = 1;
+                this.secNumericUpDown.Value = this.secNumericUpDown.Minimum;
             }
         }
 

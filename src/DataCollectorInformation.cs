@@ -186,10 +186,10 @@ namespace Sollevia.DataCollectorUtility
         /// <param name="locationParam">The locationParameter.</param>
         /// <param name="dataType">The dataType.</param>
         /// <param name="dataLength">The dataLength.</param>
-        /// <returns>Value of 1:read, 2:write.</returns>
+        /// <returns>Value of 1:collect, 2:read, 4:write.</returns>
         public int GetLocationAttr(string commParam, string collectParam, string locationParam, int dataType, int dataLength)
         {
-            return 7;
+            return (int)(CommonUtil.LocationAttr.Collect | CommonUtil.LocationAttr.Read | CommonUtil.LocationAttr.Write);
         }
     }
 }
