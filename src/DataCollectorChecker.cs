@@ -123,11 +123,11 @@ namespace Sollevia.DataCollectorUtility
             }
 
             // "XXX\NNNN"の形式でないとき
-            string[] arr = dataParam.LocationParam.Split('\\');
+            string[] values = dataParam.LocationParam.Split('\\');
             // Exactly one backslash with text on both sides is required. For example, "A\1"
             // passes, while "A", "\1", "A\" and "A\B\C" fail. Only the shape is checked here; the
             // contents are compared per instance in CheckInstanceParam.
-            if (arr.Length != 2 || (string.IsNullOrEmpty(arr[0]) || string.IsNullOrEmpty(arr[1])))
+            if (values.Length != 2 || (string.IsNullOrEmpty(values[0]) || string.IsNullOrEmpty(values[1])))
             {
                 // 「ロケーションパラメータの書式が正しくありません。」
                 message = Resources_Message.ResourceManager.GetString("Message_00010002", culture);

@@ -83,8 +83,7 @@ namespace Sollevia.DataCollectorUtility
             int result = base.CheckCommParam(commID, commParam, culture, out message);
 
             // When check result is IP address error, select control that user input is wrong.
-            DataCollectorChecker.CheckCommParamResult checkResult = (DataCollectorChecker.CheckCommParamResult)result;
-            switch (checkResult)
+            switch ((DataCollectorChecker.CheckCommParamResult)result)
             {
                 case DataCollectorChecker.CheckCommParamResult.AddressError:
                     // Focuses the address box so the user can correct the value that failed.

@@ -128,8 +128,7 @@ namespace Sollevia.DataCollectorUtility
 
             // Only the exact name "en-US" is accepted. "en", "en-GB" and the invariant culture all
             // return false.
-            string language = culture.Name;
-            if (language == "en-US") { return true; }
+            if (culture.Name == "en-US") { return true; }
             else { return false; }
         }
 

@@ -87,7 +87,7 @@ namespace Sollevia.DataCollectorUtility
                 collectParamValue = new CollectParamValue()
                 {
                     Interval = !string.IsNullOrEmpty(value[0]) ? int.Parse(value[0]) : int.Parse(value[1]),
-                    UnitType = (TimeUnitType)(!string.IsNullOrEmpty(value[0]) ? (int)TimeUnitType.Sec : (int)TimeUnitType.Msec),
+                    UnitType = !string.IsNullOrEmpty(value[0]) ? TimeUnitType.Sec : TimeUnitType.Msec,
                 };
 
                 return true;
